@@ -1,4 +1,4 @@
-// The start: sets each scene's objects up, runs its frames and prints what it shows.
+// Plays the scenes: sets each one's objects up, runs its frames and prints what it shows.
 using System;
 using Crazy;
 using UnityEngine;
